@@ -345,11 +345,13 @@ namespace Tree
 
         /// <summary>
         /// Removes the minimum. The last-filled node's value replaces the root's, that node is
-        /// unlinked, and the new root value sifts down. Needs at least two nodes, since the last
-        /// node must have a parent to detach from.
+        /// unlinked, and the new root value sifts down. With only the root left there is no node
+        /// to detach, so the heap stays as it is.
         /// </summary>
         private void button1_Click_2(object sender, EventArgs e)
         {
+            if (intTree.root.LeftNode == null)
+                return;
             //swap mellem rod og sidste indsatte node
           //assign sidste værdi til root
             

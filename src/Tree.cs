@@ -304,8 +304,10 @@ namespace Tree
                     Graphics newGraphics = Graphics.FromImage(newImage);
 
                 
+                drawFont.Dispose();
                 drawFont = new System.Drawing.Font("Arial", 12);
                 newGraphics.DrawString(data.ToString(), drawFont, drawBrush, currentX + 2, currentY + 4);
+                newGraphics.Dispose();
             
             theBox.Image = newImage;
             theBox.Update();
@@ -370,8 +372,10 @@ namespace Tree
                 Graphics newGraphics = Graphics.FromImage(newImage);
 
 
+                drawFont.Dispose();
                 drawFont = new System.Drawing.Font("Arial", 12);
                 newGraphics.DrawString(data2.ToString(), drawFont, drawBrush, currentX + 2, currentY + 4);
+                newGraphics.Dispose();
 
                 theBox.Image = newImage;
                 theBox.Update();
@@ -486,8 +490,10 @@ namespace Tree
                 Graphics newGraphics = Graphics.FromImage(newImage);
 
 
+                drawFont.Dispose();
                 drawFont = new System.Drawing.Font("Arial", 12);
                 newGraphics.DrawString(data2.ToString(), drawFont, drawBrush, currentX + 2, currentY + 4);
+                newGraphics.Dispose();
 
                 theBox.Image = newImage;
                 theBox.Update();
@@ -663,6 +669,7 @@ namespace Tree
         /// </summary>
         public void PaintTree()
         {
+            gTree.Dispose();
             gTree = Graphics.FromImage(bmp);
             gTree.Clear(Color.White);
 
@@ -732,10 +739,12 @@ namespace Tree
 
 
             gTree.DrawEllipse(pen1, n.posX, n.posY, 30, 30);
+            drawFont.Dispose();
             drawFont = new System.Drawing.Font("Arial", 12);
 
             gTree.DrawString(n.Data.ToString(), drawFont, drawBrush, n.posX + 2, n.posY + 4);
 
+            drawFont.Dispose();
             drawFont = new System.Drawing.Font("Arial", 8);
             int levelArray = n.levelButtomUpRight - n.levelButtomUpLeft;
 

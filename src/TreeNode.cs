@@ -117,9 +117,6 @@ namespace Tree
             aktuelNode.posY = myTree.root.posY;
 
 
-            // Set on every recursive step, so after the walk it holds the node made at the deepest
-            // level, which is the one actually attached.
-            myTree.lastNode = aktuelNode;
             
 
 
@@ -140,6 +137,7 @@ namespace Tree
 
                     LeftNode = aktuelNode;
                     myTree.LastAddetNode = aktuelNode;
+                    myTree.lastNode = aktuelNode;
                     aktuelNode = null;
                
                 }
@@ -157,6 +155,7 @@ namespace Tree
 
                     RightNode = aktuelNode;
                     myTree.LastAddetNode = aktuelNode;
+                    myTree.lastNode = aktuelNode;
                     aktuelNode = null;
 
                 }

@@ -113,6 +113,9 @@ namespace Tree.Tests
         {
             using (Form1 form = StartedForm())
             {
+                Click(form, "btnSlet");
+                Assert.Equal(new[] { 38 }, Values(form));
+
                 Insert(form, "5");
                 Insert(form, "20");
                 Insert(form, "10");
