@@ -381,7 +381,7 @@ namespace Tree
                 theBox.Update();
 
 
-                Thread.Sleep(1);
+                Thread.Sleep(tempoAnimationSleep);
             }
 
 
@@ -499,7 +499,7 @@ namespace Tree
                 theBox.Update();
 
 
-                Thread.Sleep(1);
+                Thread.Sleep(tempoAnimationSleep);
             }
 
 
@@ -566,7 +566,7 @@ namespace Tree
                 theBox.Update();
 
 
-                Thread.Sleep(1);
+                Thread.Sleep(tempoAnimationSleep);
             }
 
 
