@@ -239,9 +239,8 @@ namespace Tree
                 konverteret = Convert.ToInt32(txtNy.Text);
                 kanKonvertere = true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string str = ex.ToString();
                 txtNy.Text = "";
 
             }
@@ -294,9 +293,8 @@ namespace Tree
             {
                 startTreeValue = Convert.ToInt32(txtNy.Text);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string str = ex.ToString();
                 startTreeValue = 50;
 
                 //tilfoej 50 til intTree

@@ -256,41 +256,39 @@ namespace Tree
         {
             int currentX = fromX;
             int currentY = fromY;
-            int toXX = toX;
-            int toYY = toY;
 
 
             while(currentX != toX || currentY != toY)
             {
-                if(currentX > toXX)
+                if(currentX > toX)
                 {
                     currentX = currentX - tegneHastigher;
-                    if (currentX < toXX)
-                        currentX = toXX;
+                    if (currentX < toX)
+                        currentX = toX;
                 }
                 else
                 {
-                    if(currentX < toXX)
+                    if(currentX < toX)
                     {
                         currentX = currentX + tegneHastigher;
-                        if (currentX > toXX)
-                            currentX = toXX;
+                        if (currentX > toX)
+                            currentX = toX;
                     }
                 }
 
-                if (currentY > toYY)
+                if (currentY > toY)
                 {
                     currentY = currentY - tegneHastigher;
-                    if (currentY < toYY)
-                        currentY = toYY;
+                    if (currentY < toY)
+                        currentY = toY;
                 }
                 else
                 {
-                    if (currentY < toYY)
+                    if (currentY < toY)
                     {
                         currentY = currentY + tegneHastigher;
-                        if (currentY > toYY)
-                            currentY = toYY;
+                        if (currentY > toY)
+                            currentY = toY;
                     }
                 }
 
@@ -746,7 +744,6 @@ namespace Tree
 
             drawFont.Dispose();
             drawFont = new System.Drawing.Font("Arial", 8);
-            int levelArray = n.levelButtomUpRight - n.levelButtomUpLeft;
 
 
             //tjek om tegning ER korrekt
