@@ -153,8 +153,9 @@ namespace Tree.Tests
             {
                 var slider = (TrackBar)form.Controls["trackBar1"];
                 slider.Value = 17;
-                typeof(Form1).GetMethod("trackBar1_Scroll", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form, new object[] { slider, EventArgs.Empty });
+                // Raises the slider's own Scroll event, as a drag does.
+                typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(slider, new object[] { EventArgs.Empty });
                 Assert.Equal(17, form.intTree.tegneHastigher);
 
                 Insert(form, "40");
